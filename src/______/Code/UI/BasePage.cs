@@ -31,7 +31,7 @@ namespace PelroDor.UI
         {
             string UrlTem = Url.Substring(7, Url.Length - 7);
             int num1 = UrlTem.IndexOf("/") + 1;
-            return UrlTem.Substring(0, UrlTem.Length - UrlTem.IndexOf("/") - 2);
+            return UrlTem.Substring(0, num1 - 1);
         }
 		private void close()
 		{
