@@ -8,6 +8,7 @@ port=${1:-${PORT:-8080}}
 fcgi=$((port + 1011))
 [ -f "$src/App_Data/shop.db" ] || sqlite3 "$src/App_Data/shop.db" < "$src/App_Data/shop.sql"
 conf=$(mktemp -d)
+chmod 755 "$conf"
 cat > "$conf/nginx.conf" <<CONF
 daemon off;
 pid $conf/nginx.pid;

@@ -83,6 +83,7 @@ namespace PelroDor.Tests
 		public Browser(SiteFixture site)
 		{
 			client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { BaseAddress = new Uri(site.BaseUrl), Timeout = TimeSpan.FromSeconds(120) };
+			client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
 		}
 
 		public string Get(string path)
@@ -134,7 +135,7 @@ namespace PelroDor.Tests
 			form["__EVENTARGUMENT"] = eventArgument;
 			foreach (KeyValuePair<string, string> f in fields)
 			{
-				string name = form.ContainsKey(f.Key) ? f.Key : Name(f.Key);
+				string name = form.ContainsKey(f.Key) || !Html.Contains(f.Key + "\"") ? f.Key : Name(f.Key);
 				if (f.Value == null)
 					form.Remove(name);
 				else
