@@ -77,7 +77,10 @@ namespace PelroDor.UI
                 ProductID = HttpContext.Current.Request["ID"].ToString();
 
             DataTable dt=P.GetProductInfo(System.Convert.ToInt32(ProductID));
-            return(dt.Rows[0]["ProductName"].ToString());
+            if (dt.Rows.Count>0)
+                return(dt.Rows[0]["ProductName"].ToString());
+            else
+                return("");
         }
                 
         public static string ProductCatalogPath(string CatalogID)
