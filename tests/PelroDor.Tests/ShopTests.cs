@@ -31,11 +31,9 @@ namespace PelroDor.Tests
 			}
 		}
 
-		// 首页回发不带 __VIEWSTATE：start.sh 的 nginx 工作进程无权写入其临时目录，超过 8 KB 的请求体会得到 500
 		private static void HomePost(Browser b, string button, Dictionary<string, string> fields)
 		{
 			b.Get("/");
-			fields["__VIEWSTATE"] = null;
 			b.Click(button, fields);
 		}
 
