@@ -50,7 +50,10 @@ namespace PelroDor.UI
                 NewsID = HttpContext.Current.Request["ID"].ToString();
 
             DataTable dt=N.GetNewsInfo(System.Convert.ToInt32(NewsID));
-            return(dt.Rows[0]["NewsTitle"].ToString());
+            if (dt.Rows.Count>0)
+                return(dt.Rows[0]["NewsTitle"].ToString());
+            else
+                return("");
         }
 
         public static string NewsCatalogPath(string CatalogID)
