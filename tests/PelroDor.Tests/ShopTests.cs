@@ -15,13 +15,10 @@ namespace PelroDor.Tests
 		private readonly SiteFixture site;
 		public ShopTests(SiteFixture site) { this.site = site; }
 
-		private static string Sql(string sql)
+		private string Sql(string sql)
 		{
-			string root = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(root, "start.sh")))
-				root = Path.GetDirectoryName(root);
 			ProcessStartInfo psi = new ProcessStartInfo("sqlite3") { RedirectStandardOutput = true };
-			psi.ArgumentList.Add(Path.Combine(root, "src", "App_Data", "shop.db"));
+			psi.ArgumentList.Add(Path.Combine(site.Root, "src", "App_Data", "shop.db"));
 			psi.ArgumentList.Add(sql);
 			using (Process p = Process.Start(psi))
 			{

@@ -17,23 +17,24 @@ namespace PelroDor.Tests
 	public class SiteFixture : IDisposable
 	{
 		public readonly string BaseUrl;
+		public readonly string Root;
 		private readonly Process site;
 
 		public SiteFixture()
 		{
-			string root = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(root, "start.sh")))
-				root = Path.GetDirectoryName(root);
-			string db = Path.Combine(root, "src", "App_Data", "shop.db");
+			Root = AppContext.BaseDirectory;
+			while (!File.Exists(Path.Combine(Root, "start.sh")))
+				Root = Path.GetDirectoryName(Root);
+			string db = Path.Combine(Root, "src", "App_Data", "shop.db");
 			File.Delete(db);
-			Run("sqlite3", "\"" + db + "\" \".read '" + Path.Combine(root, "src", "App_Data", "shop.sql") + "'\"");
+			Run("sqlite3", "\"" + db + "\" \".read '" + Path.Combine(Root, "src", "App_Data", "shop.sql") + "'\"");
 
 			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
 			l.Start();
 			int port = ((IPEndPoint)l.LocalEndpoint).Port;
 			l.Stop();
 			BaseUrl = "http://127.0.0.1:" + port;
-			site = Process.Start(new ProcessStartInfo("bash", "start.sh " + port) { WorkingDirectory = root, RedirectStandardOutput = true, RedirectStandardError = true });
+			site = Process.Start(new ProcessStartInfo("bash", "start.sh " + port) { WorkingDirectory = Root, RedirectStandardOutput = true, RedirectStandardError = true });
 			site.OutputDataReceived += (s, e) => { };
 			site.ErrorDataReceived += (s, e) => { };
 			site.BeginOutputReadLine();
