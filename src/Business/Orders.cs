@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web;
 
 namespace Business
 {
@@ -76,14 +77,24 @@ namespace Business
 			return DbHelper.GetTable("SELECT * FROM Orders WHERE UserID=@p0 ORDER BY ID DESC", userId);
 		}
 
+		/// <summary>
+		/// 订单明细，只限当前登录会员自己的订单
+		/// </summary>
 		public DataTable GetOrderInfoListUI(string orderId)
 		{
-			return DbHelper.GetTable("SELECT * FROM OrderInfo WHERE OrderID=@p0 ORDER BY ID", orderId);
+			return DbHelper.GetTable("SELECT * FROM OrderInfo WHERE OrderID=@p0" + OwnOrder + " ORDER BY ID", orderId, CurrentUser());
 		}
 
 		public double GetOrderInfoSumUI(string orderId)
 		{
-			return Convert.ToDouble(DbHelper.GetValue("SELECT IFNULL(SUM(ProductPrice*Num), 0) FROM OrderInfo WHERE OrderID=@p0", orderId));
+			return Convert.ToDouble(DbHelper.GetValue("SELECT IFNULL(SUM(ProductPrice*Num), 0) FROM OrderInfo WHERE OrderID=@p0" + OwnOrder, orderId, CurrentUser()));
+		}
+
+		private const string OwnOrder = " AND OrderID IN (SELECT ID FROM Orders WHERE UserID=@p1)";
+
+		private static string CurrentUser()
+		{
+			return Convert.ToString(HttpContext.Current.Session["UserID"]);
 		}
 	}
 }

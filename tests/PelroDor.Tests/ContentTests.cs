@@ -123,7 +123,7 @@ namespace PelroDor.Tests
 		public void JoinPageShowsTheChosenSinglePageAndTakesAnApplication()
 		{
 			Browser b = new Browser(site);
-			string html = b.Get("/join.aspx?SID=2");
+			string html = b.Get("/join.aspx?SID=2&from=O%27Neil");
 			Assert.Contains("<title>加盟连锁 加盟流程-佩罗多连锁-服饰连锁网上商城</title>", html);
 			Assert.Contains("加盟流程：提交申请、考察、签约、开业。", html);
 			Assert.Contains("<a href=\"/join.aspx?SID=3\">联系我们</a>", html);
@@ -134,7 +134,11 @@ namespace PelroDor.Tests
 				["$realname"] = "测试加盟", ["$tel1"] = "010-1", ["$city"] = "上海",
 				["$businesstype"] = "2", ["$opentime"] = "1", ["$liaojie"] = "3", ["$kanfa"] = "1"
 			});
-			Assert.Contains("alert('提交成功！我们会尽快处理！')", html);
+			Assert.Contains("alert('提交成功！我们会尽快处理！');window.location='" + site.BaseUrl + "/join.aspx?SID=2&from=O\\u0027Neil'", html);
+			b.Get("/join.aspx");
+			html = b.Click("$Button1", new() { ["$realname"] = "测试加盟", ["$tel1"] = "010-1" });
+			Assert.DoesNotContain("提交成功", html);
+			Assert.Contains("请选择经营方式", html);
 
 			Assert.Contains("加盟须知：认同品牌理念", b.Get("/join.aspx"));
 			html = b.Get("/join.aspx?SID=99");
@@ -147,9 +151,12 @@ namespace PelroDor.Tests
 		{
 			Browser b = new Browser(site);
 			b.Get("/gbook.aspx");
+			string html = b.Click("$Button1", new() { ["$realname"] = "测试", ["$email"] = "t@example.com", ["$tel"] = "1", ["$txt"] = "" });
+			Assert.DoesNotContain("留言提交成功", html);
+			b.Get("/gbook.aspx?from=O%27Neil");
 			string text = "留言" + Guid.NewGuid().ToString("N");
-			string html = b.Click("$Button1", new() { ["$realname"] = "测试", ["$email"] = "t@example.com", ["$tel"] = "1", ["$txt"] = text });
-			Assert.Contains("alert('留言提交成功！')", html);
+			html = b.Click("$Button1", new() { ["$realname"] = "测试", ["$email"] = "t@example.com", ["$tel"] = "1", ["$txt"] = text });
+			Assert.Contains("alert('留言提交成功！');window.location='" + site.BaseUrl + "/gbook.aspx?from=O\\u0027Neil'", html);
 
 			html = b.Get("/gbook.aspx");
 			Assert.Contains(text, html);

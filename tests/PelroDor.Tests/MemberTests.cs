@@ -86,7 +86,12 @@ namespace PelroDor.Tests
 		[Fact]
 		public void RegistrationValidatorsGuardTheRequiredFieldsAndTheRepeatedPassword()
 		{
-			string html = new Browser(site).Get("/reg.aspx");
+			Browser b = new Browser(site);
+			string name = NewName();
+			Assert.DoesNotContain("注册成功", Register(b, name, "pw1", "pw2"));
+			Assert.Contains("两次填写的密码不一致", b.Html);
+			Assert.Contains("没有该帐号或密码错误", Login(b, name, "pw1"));
+			string html = b.Get("/reg.aspx");
 			Assert.Contains("if (!window.ValidatorOnSubmit()) return false;", html);
 			foreach (string[] v in new[] { new[] { "RequiredFieldValidator1", "UserName" }, new[] { "RequiredFieldValidator2", "PassWord" }, new[] { "RequiredFieldValidator3", "PassWord2" }, new[] { "CompareValidator1", "PassWord2" } })
 				Assert.Contains("UserRegister1_" + v[0] + ".controltovalidate = \"ctl00_Main_UserRegister1_" + v[1] + "\"", html);
@@ -134,18 +139,29 @@ namespace PelroDor.Tests
 		}
 
 		[Fact]
-		public void UserShowShowsAProfileOnlyToAVisitorWithTheLoginCookie()
+		public void UserShowShowsOnlyTheLoggedInMembersOwnProfile()
 		{
+			const string Alert = "alert('您未登录，请先登录！');window.location='login.aspx'";
 			Browser b = new Browser(site);
+			b.Cookies.Add(new Uri(site.BaseUrl), new System.Net.Cookie("UserID", "agent"));
 			string html = b.Get("/UserShow.aspx?UserID=agent");
-			Assert.Contains("alert('您未登录，请先登录！');window.location='login.aspx'", html);
+			Assert.Contains(Alert, html);
 			Assert.DoesNotContain("李代理", html);
 			Login(b, "store", "123456");
+			html = b.Get("/UserShow.aspx?UserID=store");
+			Assert.Contains("UserShow1_RealName\">张店长</span>", html);
+			Assert.Contains("UserShow1_Sex\">男士</span>", html);
+			Assert.Contains("UserShow1_Address\">北京市朝阳区</span>", html);
 			html = b.Get("/UserShow.aspx?UserID=agent");
-			Assert.Contains("UserShow1_RealName\">李代理</span>", html);
+			Assert.Contains(Alert, html);
+			Assert.DoesNotContain("李代理", html);
+
+			string name = NewName() + "&B";
+			Register(b = new Browser(site), name, "pw1", "pw1");
+			Login(b, name, "pw1");
+			html = b.Get("/UserShow.aspx?UserID=" + Uri.EscapeDataString(name));
+			Assert.Contains("UserShow1_UserName\">" + name.Replace("&", "&amp;") + "</span>", html);
 			Assert.Contains("UserShow1_Sex\">女士</span>", html);
-			Assert.Contains("UserShow1_Address\">上海市徐汇区</span>", html);
-			Assert.Contains("UserShow1_Sex\">男士</span>", b.Get("/UserShow.aspx?UserID=store"));
 		}
 
 		[Fact]

@@ -49,6 +49,12 @@ namespace PelroDor.Tests
 			return Login(new Browser(site), name);
 		}
 
+		// 零售价带小数且超出 16 位整数、直营价带小数的产品（已下架，不影响产品展示）
+		private string BigPriceProduct()
+		{
+			return Sql("INSERT OR IGNORE INTO Products (ProductID, ProductName, CatalogID, ProductPrice, ProductRegiePrice, StockNumber, ProductFlag) VALUES ('PD008', '貂皮大衣', 2, 40000.5, 40000.2, 10, 0); SELECT ID FROM Products WHERE ProductID='PD008'");
+		}
+
 		private static string Target(Browser b, string text, int n = 0)
 		{
 			return Regex.Matches(WebUtility.HtmlDecode(b.Html), "__doPostBack\\('([^']*)','[^']*'\\)\">" + text + "<")[n].Groups[1].Value;
@@ -144,8 +150,10 @@ namespace PelroDor.Tests
 		[Fact]
 		public void SaleListPricesEachProductForTheMemberAndOffersOrders()
 		{
+			BigPriceProduct();
 			Browser b = Login(new Browser(site), "store");
 			b.Get("/salelist.aspx");
+			Assert.StartsWith("40,000.50 40,000.20 ", SalePrice(b, "PD008"));
 			// 本人 95 折 × 女装 90 折 × 直营店 90 折
 			Assert.Equal("100.00 76.95 <a href=\"/order.aspx?PID=1\" target=\"products\"><strong>我要订货</strong></a>", SalePrice(b, "PD001"));
 			Assert.StartsWith("200.00 136.80 ", SalePrice(b, "PD002")); // 连衣裙 80 折
@@ -168,15 +176,19 @@ namespace PelroDor.Tests
 			string stock = Span(b, "stock");
 			b.Click("$Button1", new() { ["$yanse_0"] = (int.Parse(stock) + 1).ToString() });
 			Assert.Contains("alert('添加失败，当前剩余库存量为" + stock + "..')", b.Html);
-			b.Get("/order.aspx?PID=1");
+			b.Get("/order.aspx?PID=1&from=O%27Neil");
 			b.Click("$Button1", new() { ["$yanse_0"] = "2", ["$yanse_1"] = "3" });
-			Assert.Contains("alert('已成功将此信息添加到购物车中！'", b.Html);
+			Assert.Contains("alert('已成功将此信息添加到购物车中！');window.location='" + site.BaseUrl + "/order.aspx?PID=1&from=O\\u0027Neil'", b.Html);
 			b.Get("/cart.aspx");
 			Assert.Contains("<td>76.95</td><td>2</td><td>红</td><td>153.90</td>", b.Html);
 			Assert.Contains("<td>76.95</td><td>3</td><td>黑</td><td>230.85</td>", b.Html);
 			b.Get("/order.aspx?PID=1");
 			b.Click("$Button1", new() { ["$yanse_1"] = "1" });
 			Assert.Contains("alert('此产品为同类不同款式商品，请直接在购物车里修改该商品的订单量'", b.Html);
+
+			b.Get("/order.aspx?PID=" + BigPriceProduct());
+			Assert.Contains("￥40,000.50", b.Html);
+			Assert.Contains("￥38,000.19", b.Html); // 直营价 40000.2 × 本人 95 折
 		}
 
 		[Fact]
@@ -198,12 +210,18 @@ namespace PelroDor.Tests
 			Assert.Contains("已成功将此信息添加到购物车中", b.Html);
 			b.Get("/member_product.aspx?PID=1");
 			Assert.Equal((stock - 2).ToString(), Span(b, "stock"));
+			b.Click("$Button1", new() { ["$Num"] = "2", ["$mart"] = "红" });
+			Assert.Contains("此产品为同类不同款式商品", b.Html);
+			b.Get("/member_product.aspx?PID=1");
+			Assert.Equal((stock - 2).ToString(), Span(b, "stock"));
 
 			b = NewMember(1);
 			b.Get("/member_product.aspx?PID=3");
 			Assert.Contains("_Regie\"", b.Html);
 			Assert.DoesNotContain("_Agent\"", b.Html);
 			Assert.Equal("114.00", Span(b, "Label5")); // 直营价 120 × 本人 95 折
+			b.Get("/member_product.aspx?PID=" + BigPriceProduct());
+			Assert.Equal("38,000.19", Span(b, "Label5"));
 		}
 
 		[Fact]
@@ -237,9 +255,11 @@ namespace PelroDor.Tests
 			Assert.DoesNotContain(">粉<", b.Html);
 			b.Get("/orderlist.aspx");
 			Assert.Contains("定单已提交，等待管理员处理", b.Html);
-			b.Get("/OrderView.aspx?OrderID=" + Regex.Match(b.Html, "OrderView.aspx\\?OrderID=(\\d+)").Groups[1].Value);
+			string view = "/OrderView.aspx?OrderID=" + Regex.Match(b.Html, "OrderView.aspx\\?OrderID=(\\d+)").Groups[1].Value;
+			b.Get(view);
 			Assert.Contains("<td>PD007</td><td>真丝围巾</td><td>粉</td><td>L</td><td>61.56</td><td>4</td><td>246.24</td>", b.Html);
 			Assert.Contains(">246.24</span>", b.Html);
+			Assert.DoesNotContain("真丝围巾", NewMember(1).Get(view));
 		}
 	}
 }

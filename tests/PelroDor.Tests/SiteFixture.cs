@@ -80,10 +80,11 @@ namespace PelroDor.Tests
 		private readonly HttpClient client;
 		public string Html = "";
 		public string Path = "";
+		public readonly CookieContainer Cookies = new CookieContainer();
 
 		public Browser(SiteFixture site)
 		{
-			client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true }) { BaseAddress = new Uri(site.BaseUrl), Timeout = TimeSpan.FromSeconds(120) };
+			client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = true }) { BaseAddress = new Uri(site.BaseUrl), Timeout = TimeSpan.FromSeconds(120) };
 			client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
 		}
 

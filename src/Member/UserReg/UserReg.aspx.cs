@@ -83,6 +83,8 @@ namespace PelroDor.UI
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
+            if (!Page.IsValid)
+                return;
             int Rtn = U.AddUserInfo(UserName.Text.ToString(),PassWord.Text.ToString(),Email.Text.ToString(),RealName.Text.ToString(),Convert.ToInt32(Sex.SelectedValue),Tel.Text.ToString(),Mobile.Text.ToString(),Address.Text.ToString(),Zip.Text.ToString(),QQ.Text.ToString(),MSN.Text.ToString(),Mark.Text.ToString(),Convert.ToInt32( Dis.SelectedValue),UserType.SelectedValue.ToString());
                 if (Rtn==1)
                     MB.submit_box_No("注册成功！");

@@ -45,9 +45,9 @@ namespace PelroDor.UI
         /// </summary>
         private void PageInit()
         {
-            if ((Request.Cookies["UserID"]!=null && Request.Cookies["UserID"].Value.ToString()!="")|| MySession.GetSession("MasterID") !=null)
+            if ((MySession.GetSession("UserID")!=null && MySession.GetSession("UserID").ToString()==Server.UrlDecode(Request.QueryString["UserID"]))|| MySession.GetSession("MasterID") !=null)
             {
-                UserName.Text = Request.QueryString["UserID"].ToString();
+                UserName.Text = Server.HtmlEncode(Request.QueryString["UserID"].ToString());
                 System.Data.DataTable dt=U.GetUserInfo(System.Web.HttpContext.Current.Server.UrlDecode(Request.QueryString["UserID"].ToString()));
                 if (dt.Rows[0]["Email"] != null)
                     Email.Text = dt.Rows[0]["Email"].ToString();

@@ -92,9 +92,9 @@ namespace PelroDor.UI
 		public string showtitle2(string id,string title)
 		{
 			if(Request.QueryString["PCatalogID2"]!=null && Request.QueryString["PCatalogID2"].ToString()==id)
-				return TitleImg+"<a href = "+PageLinkUrl + "?PCatalogID="+Request.QueryString["PCatalogID"].ToString()+"&PCatalogID2="+ id +" title = "+ title +"><b>" + title + "</b></a>";
+				return TitleImg+"<a href = "+PageLinkUrl + "?PCatalogID="+Server.UrlEncode(Request.QueryString["PCatalogID"].ToString())+"&PCatalogID2="+ id +" title = "+ title +"><b>" + title + "</b></a>";
 			else
-				return TitleImg+"<a href = "+PageLinkUrl + "?PCatalogID="+Request.QueryString["PCatalogID"].ToString()+"&PCatalogID2="+ id + " title = "+ title +">" + title + "</a>";
+				return TitleImg+"<a href = "+PageLinkUrl + "?PCatalogID="+Server.UrlEncode(Request.QueryString["PCatalogID"].ToString())+"&PCatalogID2="+ id + " title = "+ title +">" + title + "</a>";
 		
 		}
 		

@@ -90,9 +90,9 @@ namespace PelroDor.UI
 			//加入会员价折扣
 			double  money2=Convert.ToDouble(ProductPrice)*dis/100*catalogDis/100*hy/100;
 			//背景部分价格显示
-			if(Convert.ToInt16(B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductRegiePrice"])>0)
+			if(Convert.ToDouble(B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductRegiePrice"])>0)
 			{
-				int reg = Convert.ToInt16(pd.Rows[0]["ProductRegiePrice"])*dis/100;
+				double reg = Convert.ToDouble(pd.Rows[0]["ProductRegiePrice"])*dis/100;
 				Label5.Text =reg.ToString("n");}
 			else{Label5.Text=money2.ToString("n");}
 			Label1.Text = productid;
@@ -199,7 +199,7 @@ namespace PelroDor.UI
             int bb;
             Business.Orders B_Oder= new Orders();
             bb = B_Oder.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), Label1.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(GetPrice()), chima.Text.ToString(),mart.Text.ToString(),Request.QueryString["PID"]);
-            B_Oder.UpdateStockNumber(Request.QueryString["PID"],Convert.ToInt32(Num.Text));
+            if(bb==1) B_Oder.UpdateStockNumber(Request.QueryString["PID"],Convert.ToInt32(Num.Text));
             if(bb==1) MB.submit_box_No("已成功将此信息添加到购物车中！");
             else if (bb == 3)
                 MB.submit_box_No("此产品为同类不同款式商品，请直接在购物车里修改该商品的订单量");

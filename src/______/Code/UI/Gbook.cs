@@ -54,10 +54,12 @@ namespace PelroDor.UI
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
+			if(!Page.IsValid)
+				return;
 			Business.Gbook dtGbook = new Business.Gbook();
 			int _infoID=dtGbook.AddGbookInfo(realname.Text.ToString(),email.Text.ToString(),tel.Text.ToString(),txt.Text.ToString(),1,"");
 			if(_infoID==1)
-				 Response.Write("<script>alert('留言提交成功！');window.location='"+System.Web.HttpContext.Current.Request.Url.ToString()+"'</script>");
+				 Response.Write("<script>alert('留言提交成功！');window.location='"+HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Request.Url.ToString())+"'</script>");
 			else
 				Response.Write("<script>alert('提交失败，请重新提交..')</script>");
 				

@@ -212,10 +212,10 @@ namespace PelroDor.UI
         public string UL(string PP2, string id)
         {
             DataTable dt = N.GetProductInfo(Convert.ToInt32(id));
-            if (Convert.ToInt16(dt.Rows[0]["ProductRegiePrice"]) > 0)
+            if (Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]) > 0)
             {
                 int dis = Convert.ToInt32(Session["dis"]);
-                int dangjia = Convert.ToInt16(dt.Rows[0]["ProductRegiePrice"]);
+                double dangjia = Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]);
 
                 return dangjia.ToString("n");
             }

@@ -93,7 +93,7 @@ namespace PelroDor.UI
             if (dt0.Rows[0]["ProductPrice"] != null)
             {
 
-                int dangjia = Convert.ToInt16(dt0.Rows[0]["ProductPrice"]);
+                double dangjia = Convert.ToDouble(dt0.Rows[0]["ProductPrice"]);
                 lingshoujia.Text = "￥" + dangjia.ToString("n");
             }
 
@@ -144,12 +144,12 @@ namespace PelroDor.UI
 
             StockNumber = stock.Text;
 
-            if (Convert.ToInt16(dt0.Rows[0]["ProductRegiePrice"]) > 0)
+            if (Convert.ToDouble(dt0.Rows[0]["ProductRegiePrice"]) > 0)
             {
                 int dis = 100;
                 if (Session["dis"] != null)
                     dis = Convert.ToInt32(Session["dis"]);
-                int dangjia = Convert.ToInt16(dt0.Rows[0]["ProductRegiePrice"]) * dis / 100;
+                double dangjia = Convert.ToDouble(dt0.Rows[0]["ProductRegiePrice"]) * dis / 100;
                 buymarket.Text = "￥" + dangjia.ToString("n");
                 price = dangjia.ToString();
             }
