@@ -1,13 +1,13 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
-<%@ Register TagPrefix="uc" TagName="ProductSearchBar" Src="~/orderForm/orderForm/Areas/ShopProduct_Pc/ProductSearchBar.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductCatalogList" Src="~/UI/PelroDor/ProductCatalogList.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductInfoAreaList" Src="~/orderForm/orderForm/Areas/ShopProduct_Pc/ProductInfoAreaList.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductInfoAreaListTxt" Src="~/orderForm/orderForm/Areas/ShopProduct_Pc/ProductInfoAreaListTxt.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductSearchBar" Src="~/UI/ProductSearchBar.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductCatalogList" Src="~/UI/ProductCatalogList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductInfoAreaList" Src="~/UI/ProductInfoAreaList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductInfoAreaListTxt" Src="~/UI/ProductInfoAreaListTxt.ascx" %>
 <%@ Register TagPrefix="uc" TagName="UserLoginBox" Src="~/Member/UserLoginBox/UserLogin.ascx" %>
-<%@ Register TagPrefix="uc" TagName="NewsInfoAreaList" Src="~/UI/PelroDor/NewsInfoAreaList.ascx" %>
-<%@ Register TagPrefix="uc" TagName="NewsImgBox" Src="~/______/Code/UI/NewsImgBox.ascx" %>
-<%@ Register TagPrefix="uc" TagName="NewsInfoListImg" Src="~/UI/PelroDor/NewsInfoListImg.ascx" %>
-<%@ Register TagPrefix="uc" TagName="SingleCatalogList" Src="~/JalraLin/JalraLin/Areas/ShopProduct_Pc/SingleCatalogList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="NewsInfoAreaList" Src="~/UI/NewsInfoAreaList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="NewsImgBox" Src="~/UI/NewsImgBox.ascx" %>
+<%@ Register TagPrefix="uc" TagName="NewsInfoListImg" Src="~/UI/NewsInfoListImg.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SingleCatalogList" Src="~/UI/SingleCatalogList.ascx" %>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<table width="100%">
 	<tr>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="OrderView" Src="~/PelroDor/OrderView.ascx" %>
+<%@ Register TagPrefix="uc" TagName="OrderView" Src="~/UI/OrderView.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">订单详情-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="cart" Src="~/______/Code/UI/cart.ascx" %>
+<%@ Register TagPrefix="uc" TagName="cart" Src="~/UI/cart.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">购物车-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

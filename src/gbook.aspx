@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
-<%@ Register TagPrefix="uc" TagName="Gbooklist" Src="~/______/Code/UI/Gbooklist.ascx" %>
-<%@ Register TagPrefix="uc" TagName="GbookAdd" Src="~/______/Code/UI/Gbook.ascx" %>
+<%@ Register TagPrefix="uc" TagName="Gbooklist" Src="~/UI/Gbooklist.ascx" %>
+<%@ Register TagPrefix="uc" TagName="GbookAdd" Src="~/UI/Gbook.ascx" %>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<h3>留言本</h3>
 	<uc:Gbooklist ID="Gbooklist1" runat="server" InfoCount="2" />

@@ -1,8 +1,8 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="SingleCatalogList" Src="~/JalraLin/JalraLin/Areas/ShopProduct_Pc/SingleCatalogList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SingleCatalogList" Src="~/UI/SingleCatalogList.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SingleContent" Src="~/Member/Content/Content.ascx" %>
-<%@ Register TagPrefix="uc" TagName="JoinInfo" Src="~/______/Code/UI/JoinInfo.ascx" %>
+<%@ Register TagPrefix="uc" TagName="JoinInfo" Src="~/UI/JoinInfo.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">加盟连锁 <%= WebInfo.SingleName("1") %>-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<uc:SingleCatalogList ID="SingleCatalogList1" runat="server" />

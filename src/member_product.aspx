@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="Buy" Src="~/______/Code/UI/Buy.ascx" %>
+<%@ Register TagPrefix="uc" TagName="Buy" Src="~/UI/Buy.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">产品订购-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

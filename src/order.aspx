@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="ProductDetail2" Src="~/orderForm/orderForm/Areas/ShopProduct_Pc/ProductDetail2.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductDetail2" Src="~/UI/ProductDetail2.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">产品订货-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

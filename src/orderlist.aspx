@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="orderlist" Src="~/PelroDor/orderlist.ascx" %>
+<%@ Register TagPrefix="uc" TagName="orderlist" Src="~/UI/orderlist.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">我的订单-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

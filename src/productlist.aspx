@@ -1,9 +1,9 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="ProductSearchBar" Src="~/orderForm/orderForm/Areas/ShopProduct_Pc/ProductSearchBar.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductCatalogList" Src="~/UI/PelroDor/ProductCatalogList.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductPCatalogList" Src="~/JalraLin/JalraLin/Areas/ShopProduct_Pc/ProductPCatalogList.ascx" %>
-<%@ Register TagPrefix="uc" TagName="ProductInfoList" Src="~/JalraLin/JalraLin/Areas/ShopProduct_Pc/ProductInfoList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductSearchBar" Src="~/UI/ProductSearchBar.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductCatalogList" Src="~/UI/ProductCatalogList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductPCatalogList" Src="~/UI/ProductPCatalogList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ProductInfoList" Src="~/UI/ProductInfoList.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server"><%= WebInfo.ProductCatalogPath("") %>产品展示-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<uc:ProductSearchBar ID="ProductSearchBar1" runat="server" />

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Site.master" %>
 <%@ Import Namespace="PelroDor.UI" %>
-<%@ Register TagPrefix="uc" TagName="SaleProductInfoList" Src="~/JalraLin/JalraLin/Areas/ShopProduct_Pc/SaleProductInfoList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SaleProductInfoList" Src="~/UI/SaleProductInfoList.ascx" %>
 <asp:Content ContentPlaceHolderID="Title" runat="server">会员订货-<%= WebInfo.WebName() %></asp:Content>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 	<%= WebInfo.CheckLogin("login.aspx") %>

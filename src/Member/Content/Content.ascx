@@ -1,2 +1,2 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Content.aspx.cs" Inherits="PelroDor.UI.SingleContent" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Content.ascx.cs" Inherits="PelroDor.UI.SingleContent" %>
 <asp:Label ID="Content" runat="server" />

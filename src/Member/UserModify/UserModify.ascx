@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserModify.aspx.cs" Inherits="PelroDor.UI.UserModify" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserModify.ascx.cs" Inherits="PelroDor.UI.UserModify" %>
 <table id="usermodify">
 	<tr>
 		<td>用户名：</td>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserReg.aspx.cs" Inherits="PelroDor.UI.UserRegister" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserReg.ascx.cs" Inherits="PelroDor.UI.UserRegister" %>
 <table id="userreg">
 	<tr>
 		<td>用户名：</td>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserShow.aspx.cs" Inherits="PelroDor.UI.UserShow" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserShow.ascx.cs" Inherits="PelroDor.UI.UserShow" %>
 <table id="usershow">
 	<tr>
 		<td>用户名：</td>

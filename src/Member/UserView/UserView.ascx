@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserView.aspx.cs" Inherits="PelroDor.UI.UserView" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserView.ascx.cs" Inherits="PelroDor.UI.UserView" %>
 <table id="userview">
 	<tr>
 		<td>用户名：</td>

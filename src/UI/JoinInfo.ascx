@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="JoinInfo.cs" Inherits="PelroDor.UI.JoinInfo" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="JoinInfo.ascx.cs" Inherits="PelroDor.UI.JoinInfo" %>
 <table id="joinform">
 	<tr>
 		<td>姓　　名：</td>

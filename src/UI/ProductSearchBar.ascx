@@ -1,3 +1,3 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductSearchBar.aspx.cs" Inherits="PelroDor.UI.ProductSearchBar" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductSearchBar.ascx.cs" Inherits="PelroDor.UI.ProductSearchBar" %>
 产品搜索：<asp:TextBox ID="keyword" runat="server" Width="120" />
 <asp:Button ID="go" runat="server" Text="搜索" CausesValidation="false" />

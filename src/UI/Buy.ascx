@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Buy.cs" Inherits="PelroDor.UI.Buy" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Buy.ascx.cs" Inherits="PelroDor.UI.Buy" %>
 <table cellpadding="4">
 	<tr><td>产品编号：</td><td><asp:Label ID="Label1" runat="server" /></td></tr>
 	<tr><td>产品名称：</td><td><asp:Label ID="Label2" runat="server" /></td></tr>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="cart.cs" Inherits="PelroDor.UI.cart" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="cart.ascx.cs" Inherits="PelroDor.UI.cart" %>
 <asp:DataGrid ID="DataGrid2" runat="server" AutoGenerateColumns="False" DataKeyField="ID" ShowFooter="True" Width="100%" CellPadding="3">
 	<Columns>
 		<asp:TemplateColumn HeaderText="选择">

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductDetail2.aspx.cs" Inherits="PelroDor.UI.ProductDetail2" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductDetail2.ascx.cs" Inherits="PelroDor.UI.ProductDetail2" %>
 <table width="100%" cellpadding="4">
 	<tr>
 		<td valign="top" width="260"><asp:Image ID="Product_pic" runat="server" Visible="false" Width="240" /></td>

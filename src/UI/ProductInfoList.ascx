@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductInfoList.aspx.cs" Inherits="PelroDor.UI.ProductInfoList" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="ProductInfoList.ascx.cs" Inherits="PelroDor.UI.ProductInfoList" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <asp:DataList ID="DataList1" runat="server" RepeatDirection="Horizontal" CellPadding="4">
 	<ItemTemplate>

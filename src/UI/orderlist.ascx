@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="orderlist.aspx.cs" Inherits="PelroDor.UI.orderlist" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="orderlist.ascx.cs" Inherits="PelroDor.UI.orderlist" %>
 <asp:DataGrid ID="DataGrid2" runat="server" AutoGenerateColumns="False" Width="100%" CellPadding="3">
 	<Columns>
 		<asp:TemplateColumn HeaderText="订单号">

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="NewsImgBox.cs" Inherits="PelroDor.UI.NewsImgBox" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="NewsImgBox.ascx.cs" Inherits="PelroDor.UI.NewsImgBox" %>
 <div id="newsimgbox" style="width:<%= boxwidth %>px;height:<%= boxheight2 %>px;overflow:hidden">
 	<a id="newsimglink" href="#"><img id="newsimg" width="<%= boxwidth %>" height="<%= boxheight %>" border="0" src="/images/noimage.gif" alt="" /><br /><span id="newsimgtitle"></span></a>
 </div>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="OrderView.aspx.cs" Inherits="PelroDor.UI.OrderView" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="OrderView.ascx.cs" Inherits="PelroDor.UI.OrderView" %>
 <asp:DataGrid ID="DataGrid2" runat="server" AutoGenerateColumns="False" Width="100%" CellPadding="3">
 	<Columns>
 		<asp:BoundColumn DataField="ProductID" HeaderText="产品编号" />

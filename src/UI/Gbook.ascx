@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Gbook.cs" Inherits="PelroDor.UI.GbookAdd" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Gbook.ascx.cs" Inherits="PelroDor.UI.GbookAdd" %>
 <table id="gbookform">
 	<tr>
 		<td>姓　　名：</td>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="SaleProductInfoList.aspx.cs" Inherits="PelroDor.UI.SaleProductInfoList" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="SaleProductInfoList.ascx.cs" Inherits="PelroDor.UI.SaleProductInfoList" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <asp:DataList ID="DataList1" runat="server" RepeatDirection="Horizontal" CellPadding="4">
 	<ItemTemplate>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Gbooklist.cs" Inherits="PelroDor.UI.Gbooklist" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Gbooklist.ascx.cs" Inherits="PelroDor.UI.Gbooklist" %>
 <%@ Register TagPrefix="webdiyer" Namespace="Wuqi.Webdiyer" Assembly="AspNetPager" %>
 <asp:DataGrid ID="UserGridList" runat="server" AutoGenerateColumns="False" ShowHeader="False" BorderWidth="0" Width="100%">
 	<Columns>
