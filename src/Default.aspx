@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="uc" TagName="ProductCatalogList" Src="~/UI/ProductCatalogList.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ProductInfoAreaList" Src="~/UI/ProductInfoAreaList.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ProductInfoAreaListTxt" Src="~/UI/ProductInfoAreaListTxt.ascx" %>
-<%@ Register TagPrefix="uc" TagName="UserLoginBox" Src="~/Member/UserLoginBox/UserLogin.ascx" %>
+<%@ Register TagPrefix="uc" TagName="UserLoginBox" Src="~/Member/UserLoginBox/UserLoginBox.ascx" %>
 <%@ Register TagPrefix="uc" TagName="NewsInfoAreaList" Src="~/UI/NewsInfoAreaList.ascx" %>
 <%@ Register TagPrefix="uc" TagName="NewsImgBox" Src="~/UI/NewsImgBox.ascx" %>
 <%@ Register TagPrefix="uc" TagName="NewsInfoListImg" Src="~/UI/NewsInfoListImg.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="Index.ascx.cs" Inherits="PelroDor.UI.UserLogin" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserLogin.ascx.cs" Inherits="PelroDor.UI.UserLogin" %>
 <table id="userlogin">
 	<tr>
 		<td>用户名：</td>

@@ -1,4 +1,4 @@
-<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserLogin.ascx.cs" Inherits="PelroDor.UI.UserLoginBox" %>
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="UserLoginBox.ascx.cs" Inherits="PelroDor.UI.UserLoginBox" %>
 <div id="loginbox">
 	用户名：<asp:TextBox ID="UserName" runat="server" Width="100" /><br />
 	密&nbsp;&nbsp;码：<asp:TextBox ID="PWD1" runat="server" TextMode="Password" Width="100" /><br />
