@@ -56,9 +56,9 @@ namespace PelroDor.UI
 		{
 			if(!Page.IsValid)
 				return;
-			Business.Gbook dtGbook = new Business.Gbook();
-			int _infoID=dtGbook.AddGbookInfo(realname.Text.ToString(),email.Text.ToString(),tel.Text.ToString(),txt.Text.ToString(),1,"");
-			if(_infoID==1)
+			Business.Gbook gbook = new Business.Gbook();
+			int Rtn=gbook.AddGbookInfo(realname.Text.ToString(),email.Text.ToString(),tel.Text.ToString(),txt.Text.ToString(),1,"");
+			if(Rtn==1)
 				 Response.Write("<script>alert('留言提交成功！');window.location='"+HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Request.Url.ToString())+"'</script>");
 			else
 				Response.Write("<script>alert('提交失败，请重新提交..')</script>");

@@ -68,8 +68,8 @@ namespace PelroDor.UI
 			if(!Page.IsValid)
 				return;
 			Business.JoinInfo info = new Business.JoinInfo();
-			int _infoID=info.AddJoinInfo(realname.Text.ToString(),tel1.Text.ToString(),tel2.Text.ToString(),email.Text.ToString(),mobile.Text.ToString(),address.Text.ToString(),zip.Text.ToString(),Convert.ToInt32(businesstype.SelectedValue.ToString()),Convert.ToInt32(opentime.SelectedValue.ToString()),Convert.ToInt32(liaojie.SelectedValue.ToString()),Convert.ToInt32(kanfa.SelectedValue.ToString()),txt.Text.ToString(),city.SelectedValue.ToString());
-			if(_infoID==1)
+			int Rtn=info.AddJoinInfo(realname.Text.ToString(),tel1.Text.ToString(),tel2.Text.ToString(),email.Text.ToString(),mobile.Text.ToString(),address.Text.ToString(),zip.Text.ToString(),Convert.ToInt32(businesstype.SelectedValue.ToString()),Convert.ToInt32(opentime.SelectedValue.ToString()),Convert.ToInt32(liaojie.SelectedValue.ToString()),Convert.ToInt32(kanfa.SelectedValue.ToString()),txt.Text.ToString(),city.SelectedValue.ToString());
+			if(Rtn==1)
 				Response.Write("<script>alert('提交成功！我们会尽快处理！');window.location='"+HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Request.Url.ToString())+"'</script>");
 			else
 				Response.Write("<script>alert('提交失败，请重新提交..')</script>");

@@ -20,7 +20,7 @@ namespace PelroDor.UI
 
 		protected Business.News N=new Business.News();
 
-		private string _ImgWdith="120";
+		private string _ImgWidth="120";
 		private string _ImgHeight="80";
 		private string _CatalogID="0";
 		private string _PageLinkUrl="/NewsDetail.aspx";
@@ -40,10 +40,10 @@ namespace PelroDor.UI
 			
 		}
 
-		public string ImgWdith
+		public string ImgWidth
 		{
-			set{_ImgWdith=value;}
-			get{return _ImgWdith;}
+			set{_ImgWidth=value;}
+			get{return _ImgWidth;}
 		}
 
 		public string ImgHeight
@@ -94,7 +94,7 @@ namespace PelroDor.UI
 				for(int i=0;i<Rc;i++)
 				{
 					if(dt.Rows[i]["SPicPath"]!=null && dt.Rows[i]["SPicPath"].ToString()!="")
-						sb.Append("<div id=\"newspicbox\"><a href=\""+PageLinkUrl+"?id="+dt.Rows[i]["ID"].ToString()+"\" title=\""+dt.Rows[i]["NewsTitle"].ToString()+"\" target=\"_blank\"><img width=\""+_ImgWdith+"\" height=\""+_ImgHeight+"\" border=\"0\" src=\""+dt.Rows[i]["SPicPath"].ToString()+"\"></a></div>");
+						sb.Append("<div id=\"newspicbox\"><a href=\""+PageLinkUrl+"?id="+dt.Rows[i]["ID"].ToString()+"\" title=\""+dt.Rows[i]["NewsTitle"].ToString()+"\" target=\"_blank\"><img width=\""+_ImgWidth+"\" height=\""+_ImgHeight+"\" border=\"0\" src=\""+dt.Rows[i]["SPicPath"].ToString()+"\"></a></div>");
 				}
 
 				NewsList.Text=sb.ToString();

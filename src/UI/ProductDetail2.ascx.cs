@@ -77,31 +77,31 @@ namespace PelroDor.UI
             }
             Products N = new Products();
             ProductCatalog PC = new ProductCatalog();
-            DataTable dt0 = N.GetProductInfo(Convert.ToInt32(PID));
-            if (dt0.Rows[0]["ProductName"] != null)
-                ProductTitle.Text = dt0.Rows[0]["ProductName"].ToString();
+            DataTable dt = N.GetProductInfo(Convert.ToInt32(PID));
+            if (dt.Rows[0]["ProductName"] != null)
+                ProductTitle.Text = dt.Rows[0]["ProductName"].ToString();
             
 
-            guige.Text = dt0.Rows[0]["ProductPic"].ToString();
-            chima.Text = dt0.Rows[0]["ProductPic"].ToString();
-            if (dt0.Rows[0]["productid"] != null)
-                productid.Text = dt0.Rows[0]["productid"].ToString();
-            if (dt0.Rows[0]["disprice"] != null)
-                disprice.Text = dt0.Rows[0]["disprice"].ToString();
-            if (dt0.Rows[0]["ProductContent"] != null)
-                ProductContent.Text = dt0.Rows[0]["ProductContent"].ToString();
-            if (dt0.Rows[0]["ProductPrice"] != null)
+            guige.Text = dt.Rows[0]["ProductPic"].ToString();
+            chima.Text = dt.Rows[0]["ProductPic"].ToString();
+            if (dt.Rows[0]["productid"] != null)
+                productid.Text = dt.Rows[0]["productid"].ToString();
+            if (dt.Rows[0]["disprice"] != null)
+                disprice.Text = dt.Rows[0]["disprice"].ToString();
+            if (dt.Rows[0]["ProductContent"] != null)
+                ProductContent.Text = dt.Rows[0]["ProductContent"].ToString();
+            if (dt.Rows[0]["ProductPrice"] != null)
             {
 
-                double dangjia = Convert.ToDouble(dt0.Rows[0]["ProductPrice"]);
+                double dangjia = Convert.ToDouble(dt.Rows[0]["ProductPrice"]);
                 lingshoujia.Text = "￥" + dangjia.ToString("n");
             }
 
-            if (dt0.Rows[0]["ProductPrice"] != null && dt0.Rows[0]["yanse"] != null)
+            if (dt.Rows[0]["ProductPrice"] != null && dt.Rows[0]["yanse"] != null)
             {
                 
-                string[] sArray1 = dt0.Rows[0]["yanse"].ToString().Split(new char[1] { '/' });
-                yanse_num_str.Text = dt0.Rows[0]["yanse"].ToString();
+                string[] sArray1 = dt.Rows[0]["yanse"].ToString().Split(new char[1] { '/' });
+                yanse_num_str.Text = dt.Rows[0]["yanse"].ToString();
                 for (int i = 0; i < sArray1.Length; i++)
                 {
                     TextBox tb = new TextBox();
@@ -128,28 +128,28 @@ namespace PelroDor.UI
             }
 
 
-            if (dt0.Rows[0]["chengfen"] != null)
-                chengfen.Text = dt0.Rows[0]["chengfen"].ToString();
+            if (dt.Rows[0]["chengfen"] != null)
+                chengfen.Text = dt.Rows[0]["chengfen"].ToString();
 
-            if (dt0.Rows[0]["PicPath"] != null && dt0.Rows[0]["PicPath"].ToString() != "")
+            if (dt.Rows[0]["PicPath"] != null && dt.Rows[0]["PicPath"].ToString() != "")
             {
                 Product_pic.Visible = true;
-                Product_pic.ImageUrl = dt0.Rows[0]["PicPath"].ToString();
+                Product_pic.ImageUrl = dt.Rows[0]["PicPath"].ToString();
             }
-            Label9.Text = dt0.Rows[0]["ProductMinNum"].ToString();
-            pp = dt0.Rows[0]["ProductPic"].ToString();
+            Label9.Text = dt.Rows[0]["ProductMinNum"].ToString();
+            pp = dt.Rows[0]["ProductPic"].ToString();
             N.UpdateProductReadCount(Convert.ToInt32(PID));
             Label9.Text = N.GetProductInfo(Convert.ToInt32(PID)).Rows[0]["ProductMinNum"].ToString();
             stock.Text = N.GetProductInfo(Convert.ToInt32(PID)).Rows[0]["StockNumber"].ToString();
 
             StockNumber = stock.Text;
 
-            if (Convert.ToDouble(dt0.Rows[0]["ProductRegiePrice"]) > 0)
+            if (Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]) > 0)
             {
                 int dis = 100;
                 if (Session["dis"] != null)
                     dis = Convert.ToInt32(Session["dis"]);
-                double dangjia = Convert.ToDouble(dt0.Rows[0]["ProductRegiePrice"]) * dis / 100;
+                double dangjia = Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]) * dis / 100;
                 buymarket.Text = "￥" + dangjia.ToString("n");
                 price = dangjia.ToString();
             }
@@ -165,13 +165,13 @@ namespace PelroDor.UI
                 {
                 }
 
-                int CatalogDis = N.GetCatalogDis((int)Convert.ToInt16(dt0.Rows[0]["Catalogid"]));
+                int CatalogDis = N.GetCatalogDis((int)Convert.ToInt16(dt.Rows[0]["Catalogid"]));
                 int dis = Convert.ToInt32(Session["dis"]);
-                double dangjia = Convert.ToDouble(dt0.Rows[0]["ProductPrice"]) * dis / 100.0 * CatalogDis / 100.0 * GroupDis / 100.0;
+                double dangjia = Convert.ToDouble(dt.Rows[0]["ProductPrice"]) * dis / 100.0 * CatalogDis / 100.0 * GroupDis / 100.0;
                 buymarket.Text = "￥" + dangjia.ToString("n");
                 price = dangjia.ToString();
             }
-            dinghuojia.Text = "￥" + Convert.ToDouble(dt0.Rows[0]["ProductPrice"]).ToString("n");
+            dinghuojia.Text = "￥" + Convert.ToDouble(dt.Rows[0]["ProductPrice"]).ToString("n");
         }
 
         private string InitMinNum()
@@ -240,10 +240,10 @@ namespace PelroDor.UI
                 MB.submit_box_No("添加失败，当前剩余库存量为" + StockNumber + "..");
                 return;
             }
-            Orders N = new Orders();
+            Orders O = new Orders();
             Products PS = new Products();
-            int result = N.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(this.GetPrice()), "", mart.Text.ToString(), Request.QueryString["PID"]);
-            N.UpdateStockNumber(Request.QueryString["PID"], Convert.ToInt32(Num.Text));
+            int result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(this.GetPrice()), "", mart.Text.ToString(), Request.QueryString["PID"]);
+            O.UpdateStockNumber(Request.QueryString["PID"], Convert.ToInt32(Num.Text));
             if (result == 1)
                 MB.submit_box_No("已成功将此信息添加到购物车中！", HttpContext.Current.Request.Url.ToString());
             else if (result ==3)
@@ -268,7 +268,7 @@ namespace PelroDor.UI
                 MB.submit_box_No("添加失败，当前剩余库存量为" + StockNumber + "..");
                 return;
             }
-            Orders N = new Orders();
+            Orders O = new Orders();
             Products PS = new Products();
             string tmpstr=yanse_num_str.Text.ToString();
             string[] sArray1 = tmpstr.Split(new char[1] { '/' });
@@ -298,7 +298,7 @@ namespace PelroDor.UI
                 int mm = nums[i];
 
                 
-                result = N.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), mm,
+                result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), mm,
                     Convert.ToDouble(this.GetPrice()), chima.Text.ToString(),sArray1[i].ToString(), Request.QueryString["PID"]);
             }
            

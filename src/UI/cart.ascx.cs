@@ -14,7 +14,7 @@ namespace PelroDor.UI
 	/// </summary>
 	public class cart : BasePage
 	{
-        #region "期权设定"
+        #region 字段定义
         protected Business.Orders O = new Orders();
         protected MessageBox MB = new MessageBox();
         protected global::System.Web.UI.WebControls.Button Button1;
