@@ -8,7 +8,6 @@ using System.Web.SessionState;
 
 using Business;
 using System.Web.Security;
-using ToolHelper;
 namespace PelroDor.UI
 {
 	/// <summary>
@@ -72,7 +71,6 @@ namespace PelroDor.UI
             string ProductPrice = B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductPrice"].ToString();
             Label9.Text = B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductMinNum"].ToString();
             stock.Text = B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["StockNumber"].ToString();
-            double pp = Convert.ToDouble(B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductPrice"].ToString());
             double money = Convert.ToDouble(B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["ProductPrice"]);
             Label4.Text = money.ToString("n");
 			Num.Text = Label9.Text.ToString();
@@ -83,7 +81,6 @@ namespace PelroDor.UI
             StockNumber = stock.Text;
 			int dis = 100;
 			dis = Convert.ToInt32(Session["dis"]);
-            double ndis = Convert.ToDouble(ProductPrice);
 			int catalogDis= 100;
 			//加入类别折扣
 			catalogDis=B_Product.GetCatalogDis(Convert.ToInt32(B_Product.GetProductInfo(Convert.ToInt32(Request.QueryString["PID"])).Rows[0]["CatalogID"].ToString()));

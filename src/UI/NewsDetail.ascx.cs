@@ -54,7 +54,6 @@ namespace PelroDor.UI
 			
             try
             {
-                Business.NewsCatalog B_NC = new Business.NewsCatalog();
                 System.Data.DataTable dt;
                 dt = B_News.GetNewsInfo(Convert.ToInt32(newsId));
 				if(NewsTitle!=null)

@@ -142,10 +142,6 @@ namespace PelroDor.UI
 			DataList1.RepeatColumns=Convert.ToInt32(_ColCount);
 			DataList1.DataBind();
 
-			int GroupID=1;
-			if(Request.Cookies["GroupID"]!=null && Request.Cookies["GroupID"].Value.ToString()!="")
-				GroupID=Convert.ToInt32(Request.Cookies["GroupID"].Value);
-
 				pager.CustomInfoText="记录总数：<font color=\"blue\"><b>"+pager.RecordCount.ToString()+"</b></font>";//当你没在前台定义CustomInfoHTML时，它默认显示的效果
 				pager.CustomInfoText+=" 当前第 <font color=\"red\"><b>"+pager.CurrentPageIndex.ToString()+"</b></font> 页";
 				pager.CustomInfoText+=" 总页数：<font color=\"blue\"><b>"+pager.PageCount.ToString()+"</b></font>";

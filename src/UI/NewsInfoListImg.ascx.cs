@@ -79,8 +79,7 @@ namespace PelroDor.UI
 			if(Request.QueryString["CatalogID"]!=null)
 				_CatalogID=Request.QueryString["CatalogID"].ToString();
 
-			DataTable dt=new DataTable();
-			dt=N.GetNewsListImg(Convert.ToInt32(_CatalogID));
+			DataTable dt=N.GetNewsListImg(Convert.ToInt32(_CatalogID));
 
 			int Rc=0;
 

@@ -76,7 +76,6 @@ namespace PelroDor.UI
                 PID = _ID;
             }
             Products N = new Products();
-            ProductCatalog PC = new ProductCatalog();
             DataTable dt = N.GetProductInfo(Convert.ToInt32(PID));
             if (dt.Rows[0]["ProductName"] != null)
                 ProductTitle.Text = dt.Rows[0]["ProductName"].ToString();
@@ -100,7 +99,7 @@ namespace PelroDor.UI
             if (dt.Rows[0]["ProductPrice"] != null && dt.Rows[0]["yanse"] != null)
             {
                 
-                string[] sArray1 = dt.Rows[0]["yanse"].ToString().Split(new char[1] { '/' });
+                string[] sArray1 = dt.Rows[0]["yanse"].ToString().Split('/');
                 yanse_num_str.Text = dt.Rows[0]["yanse"].ToString();
                 for (int i = 0; i < sArray1.Length; i++)
                 {
@@ -165,7 +164,7 @@ namespace PelroDor.UI
                 {
                 }
 
-                int CatalogDis = N.GetCatalogDis((int)Convert.ToInt16(dt.Rows[0]["Catalogid"]));
+                int CatalogDis = N.GetCatalogDis(Convert.ToInt16(dt.Rows[0]["Catalogid"]));
                 int dis = Convert.ToInt32(Session["dis"]);
                 double dangjia = Convert.ToDouble(dt.Rows[0]["ProductPrice"]) * dis / 100.0 * CatalogDis / 100.0 * GroupDis / 100.0;
                 buymarket.Text = "￥" + dangjia.ToString("n");
@@ -194,7 +193,7 @@ namespace PelroDor.UI
 
         private string GetPrice()
         {
-            return price.ToString();
+            return price;
 
         }
 
@@ -241,8 +240,7 @@ namespace PelroDor.UI
                 return;
             }
             Orders O = new Orders();
-            Products PS = new Products();
-            int result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(this.GetPrice()), "", mart.Text.ToString(), Request.QueryString["PID"]);
+            int result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(GetPrice()), "", mart.Text.ToString(), Request.QueryString["PID"]);
             O.UpdateStockNumber(Request.QueryString["PID"], Convert.ToInt32(Num.Text));
             if (result == 1)
                 MB.submit_box_No("已成功将此信息添加到购物车中！", HttpContext.Current.Request.Url.ToString());
@@ -269,10 +267,7 @@ namespace PelroDor.UI
                 return;
             }
             Orders O = new Orders();
-            Products PS = new Products();
-            string tmpstr=yanse_num_str.Text.ToString();
-            string[] sArray1 = tmpstr.Split(new char[1] { '/' });
-            yanse_num_str.Text = tmpstr;
+            string[] sArray1 = yanse_num_str.Text.Split('/');
             int result= 0;
             int[] nums = new int[sArray1.Length];
             int total = 0;
@@ -299,7 +294,7 @@ namespace PelroDor.UI
 
                 
                 result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), mm,
-                    Convert.ToDouble(this.GetPrice()), chima.Text.ToString(),sArray1[i].ToString(), Request.QueryString["PID"]);
+                    Convert.ToDouble(GetPrice()), chima.Text.ToString(),sArray1[i].ToString(), Request.QueryString["PID"]);
             }
            
             if (result == 1)

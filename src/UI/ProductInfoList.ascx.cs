@@ -84,12 +84,10 @@ namespace PelroDor.UI
         //返回标题及其格式 
         public string GetTitle(string Title)
         {
-            #region 片断
             if (Convert.ToInt32(_TitleSize) > 0)
                 return new ToolHelper.Text().CutString(Title, Convert.ToInt32(_TitleSize));
             else
                 return Title;
-            #endregion
         }
 
         public string pic(string p)

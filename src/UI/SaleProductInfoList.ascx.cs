@@ -109,12 +109,10 @@ namespace PelroDor.UI
         //返回标题及其格式 
         public string GetTitle(string Title)
         {
-            #region 片断
             if (Convert.ToInt32(_TitleSize) > 0)
                 return new ToolHelper.Text().CutString(Title, Convert.ToInt32(_TitleSize));
             else
                 return Title;
-            #endregion
         }
 
         public string GetDate(string DateStr)
@@ -214,7 +212,6 @@ namespace PelroDor.UI
             DataTable dt = N.GetProductInfo(Convert.ToInt32(id));
             if (Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]) > 0)
             {
-                int dis = Convert.ToInt32(Session["dis"]);
                 double dangjia = Convert.ToDouble(dt.Rows[0]["ProductRegiePrice"]);
 
                 return dangjia.ToString("n");
@@ -231,7 +228,7 @@ namespace PelroDor.UI
                 {
                 }
 
-                int CatalogDis = N.GetCatalogDis((int)Convert.ToInt16(dt.Rows[0]["Catalogid"]));
+                int CatalogDis = N.GetCatalogDis(Convert.ToInt16(dt.Rows[0]["Catalogid"]));
                 int dis = Convert.ToInt32(Session["dis"]);
                 if (IsDebug == "1")
                 {

@@ -171,8 +171,7 @@ namespace PelroDor.UI
                 Response.Write("<script language='javascript'>alert('请选择要删除的信息！');</script>");
             else
             {
-              Business.Orders O = new Orders();
-                int result = O.DelCart(infoIDList);
+                O.DelCart(infoIDList);
             	Page_Init();
                 
             }

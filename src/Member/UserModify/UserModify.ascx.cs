@@ -65,7 +65,7 @@ namespace PelroDor.UI
                     Sex.SelectedValue="0";
                 }
 
-                Label1.Text=new UserGroup().GetUserGroupName((int)System.Convert.ToInt16(dt.Rows[0]["GroupID"]));
+                Label1.Text=new UserGroup().GetUserGroupName(System.Convert.ToInt16(dt.Rows[0]["GroupID"]));
 
                     Tel.Text=dt.Rows[0]["Tel"].ToString();
                     Mobile.Text=dt.Rows[0]["Mobile"].ToString();
