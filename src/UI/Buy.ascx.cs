@@ -196,8 +196,11 @@ namespace PelroDor.UI
             int bb;
             Business.Orders B_Order= new Orders();
             bb = B_Order.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), Label1.Text.ToString(), Convert.ToInt32(Num.Text), Convert.ToDouble(GetPrice()), chima.Text.ToString(),mart.Text.ToString(),Request.QueryString["PID"]);
-            if(bb==1) B_Order.UpdateStockNumber(Request.QueryString["PID"],Convert.ToInt32(Num.Text));
-            if(bb==1) MB.submit_box_No("已成功将此信息添加到购物车中！");
+            if(bb==1)
+            {
+                B_Order.UpdateStockNumber(Request.QueryString["PID"],Convert.ToInt32(Num.Text));
+                MB.submit_box_No("已成功将此信息添加到购物车中！");
+            }
             else if (bb == 3)
                 MB.submit_box_No("此产品为同类不同款式商品，请直接在购物车里修改该商品的订单量");
             else

@@ -59,7 +59,7 @@ namespace PelroDor.UI
 			Business.Gbook gbook = new Business.Gbook();
 			int Rtn=gbook.AddGbookInfo(realname.Text.ToString(),email.Text.ToString(),tel.Text.ToString(),txt.Text.ToString(),1,"");
 			if(Rtn==1)
-				 Response.Write("<script>alert('留言提交成功！');window.location='"+HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Request.Url.ToString())+"'</script>");
+				MB.submit_box_No("留言提交成功！",Request.Url.ToString());
 			else
 				Response.Write("<script>alert('提交失败，请重新提交..')</script>");
 				

@@ -70,7 +70,7 @@ namespace PelroDor.UI
 			Business.JoinInfo info = new Business.JoinInfo();
 			int Rtn=info.AddJoinInfo(realname.Text.ToString(),tel1.Text.ToString(),tel2.Text.ToString(),email.Text.ToString(),mobile.Text.ToString(),address.Text.ToString(),zip.Text.ToString(),Convert.ToInt32(businesstype.SelectedValue.ToString()),Convert.ToInt32(opentime.SelectedValue.ToString()),Convert.ToInt32(liaojie.SelectedValue.ToString()),Convert.ToInt32(kanfa.SelectedValue.ToString()),txt.Text.ToString(),city.SelectedValue.ToString());
 			if(Rtn==1)
-				Response.Write("<script>alert('提交成功！我们会尽快处理！');window.location='"+HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Request.Url.ToString())+"'</script>");
+				MB.submit_box_No("提交成功！我们会尽快处理！",Request.Url.ToString());
 			else
 				Response.Write("<script>alert('提交失败，请重新提交..')</script>");
 		}
