@@ -10,11 +10,11 @@ namespace Business
 	public class Orders
 	{
 		/// <summary>
-		/// 加入购物车：该会员购物车中已有同一商品的同一款式时返回 3，否则加入并返回 1（数量为 0 时不加入）
+		/// 加入购物车：数量为 0 时不加入，返回 1；该会员购物车中已有同一商品的同一款式时返回 3，否则加入并返回 1
 		/// </summary>
 		public int Add_Cart(string userId, string productId, int num, double price, string chima, string mart, string pid)
 		{
-			if (Convert.ToInt32(DbHelper.GetValue("SELECT COUNT(*) FROM Cart WHERE UserID=@p0 AND PID=@p1 AND mart=@p2", userId, pid, mart)) > 0)
+			if (num != 0 && Convert.ToInt32(DbHelper.GetValue("SELECT COUNT(*) FROM Cart WHERE UserID=@p0 AND PID=@p1 AND mart=@p2", userId, pid, mart)) > 0)
 				return 3;
 			if (num != 0)
 				DbHelper.Execute("INSERT INTO Cart (UserID, ProductID, PID, Num, ProductPrice, chima, mart) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", userId, productId, pid, num, price, chima, mart);

@@ -166,6 +166,12 @@ namespace PelroDor.UI
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
+            //登录超时
+            if (Session["UserID"] == null)
+            {
+                Page_Init();
+                return;
+            }
             try
             {
                 if (Convert.ToInt32(Num.Text) < Convert.ToInt32(Label9.Text))

@@ -253,6 +253,9 @@ namespace PelroDor.UI
 
         private void Button1_Click(object sender, EventArgs e)
         {
+            //登录超时，由页面提示登录
+            if (Session["UserID"] == null)
+                return;
             try
             {
                 if (Convert.ToInt32(Num.Text) > Convert.ToInt32(StockNumber))
@@ -268,14 +271,14 @@ namespace PelroDor.UI
             }
             Orders O = new Orders();
             string[] sArray1 = yanse_num_str.Text.Split('/');
-            int result= 0;
+            int result= 1;
             int[] nums = new int[sArray1.Length];
             int total = 0;
             for (int i = 0; i < sArray1.Length; i++)
             {
                 TextBox l = (TextBox)Panel1.FindControl("yanse_" + i);
-                int mm = Convert.ToInt16(l.Text.ToString());
-                if (mm < 0)
+                int mm;
+                if (!int.TryParse(l.Text, out mm) || mm < 0)
                 {
                     MB.submit_box_No("添加失败，请重新提交..");
                     return;
@@ -292,9 +295,13 @@ namespace PelroDor.UI
             {
                 int mm = nums[i];
 
-                
-                result = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), mm,
+                //减少库存；有一种颜色未加入时提示其结果
+                int r = O.Add_Cart(HttpUtility.UrlDecode(Session["UserID"].ToString()), productid.Text.ToString(), mm,
                     Convert.ToDouble(GetPrice()), chima.Text.ToString(),sArray1[i].ToString(), Request.QueryString["PID"]);
+                if (r == 1)
+                    O.UpdateStockNumber(Request.QueryString["PID"], mm);
+                else if (result == 1)
+                    result = r;
             }
            
             if (result == 1)

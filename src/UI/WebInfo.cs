@@ -49,7 +49,10 @@ namespace PelroDor.UI
             if (HttpContext.Current.Request["ID"] !=null)
                 NewsID = HttpContext.Current.Request["ID"].ToString();
 
-            DataTable dt=N.GetNewsInfo(System.Convert.ToInt32(NewsID));
+            int ID;
+            if (!int.TryParse(NewsID, out ID))
+                return("");
+            DataTable dt=N.GetNewsInfo(ID);
             if (dt.Rows.Count>0)
                 return(dt.Rows[0]["NewsTitle"].ToString());
             else
@@ -79,7 +82,10 @@ namespace PelroDor.UI
             if (HttpContext.Current.Request["ID"] !=null)
                 ProductID = HttpContext.Current.Request["ID"].ToString();
 
-            DataTable dt=P.GetProductInfo(System.Convert.ToInt32(ProductID));
+            int ID;
+            if (!int.TryParse(ProductID, out ID))
+                return("");
+            DataTable dt=P.GetProductInfo(ID);
             if (dt.Rows.Count>0)
                 return(dt.Rows[0]["ProductName"].ToString());
             else

@@ -257,7 +257,7 @@ namespace PelroDor.UI
             }
             catch
             {
-				
+				MB.submit_box_No("修改失败，请重新提交..");
             }
             DataGrid2.EditItemIndex = -1;
             Page_Init();

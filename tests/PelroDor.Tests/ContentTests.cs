@@ -99,9 +99,12 @@ namespace PelroDor.Tests
 			Assert.Contains("_NewsTitle\">春季新品到店</span>", html);
 			Assert.DoesNotContain("参数错误", html);
 
-			html = b.Get("/NewsDetail.aspx?ID=9999");
-			Assert.Contains("<script>alert('参数错误！');</script>", html);
-			Assert.Contains("_NewsTitle\"></span>", html);
+			foreach (string id in new[] { "9999", "abc" })
+			{
+				html = b.Get("/NewsDetail.aspx?ID=" + id);
+				Assert.Contains("<script>alert('参数错误！');</script>", html);
+				Assert.Contains("_NewsTitle\"></span>", html);
+			}
 		}
 
 		[Fact]

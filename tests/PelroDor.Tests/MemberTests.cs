@@ -120,6 +120,9 @@ namespace PelroDor.Tests
 			Assert.Contains("alert('操作成功！')", b.Click(M + "Button1", new() { [M + "PWD1"] = "new2" }));
 			Assert.Contains("没有该帐号或密码错误", Login(new Browser(site), name, "old1"));
 			Assert.Contains("登录成功", Login(new Browser(site), name, "new2"));
+
+			b.Expire();
+			Assert.Contains("alert('您未登录，请先登录！');window.location='/login.aspx'", b.Click(M + "Button1", new() { [M + "Tel"] = "1" }));
 		}
 
 		[Fact]
@@ -162,6 +165,9 @@ namespace PelroDor.Tests
 			html = b.Get("/UserShow.aspx?UserID=" + Uri.EscapeDataString(name));
 			Assert.Contains("UserShow1_UserName\">" + name.Replace("&", "&amp;") + "</span>", html);
 			Assert.Contains("UserShow1_Sex\">女士</span>", html);
+			Assert.Contains("UserShow1_Email\">[未填写]</span>", html);
+			site.Sql("DELETE FROM Users WHERE UserName='" + name + "'");
+			Assert.Contains("没找到此会员信息！", b.Get("/UserShow.aspx?UserID=" + Uri.EscapeDataString(name)));
 		}
 
 		[Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -15,18 +13,7 @@ namespace PelroDor.Tests
 		private readonly SiteFixture site;
 		public ShopTests(SiteFixture site) { this.site = site; }
 
-		private string Sql(string sql)
-		{
-			ProcessStartInfo psi = new ProcessStartInfo("sqlite3") { RedirectStandardOutput = true };
-			psi.ArgumentList.Add(Path.Combine(site.Root, "src", "App_Data", "shop.db"));
-			psi.ArgumentList.Add(sql);
-			using (Process p = Process.Start(psi))
-			{
-				string o = p.StandardOutput.ReadToEnd().Trim();
-				p.WaitForExit();
-				return o;
-			}
-		}
+		private string Sql(string sql) { return site.Sql(sql); }
 
 		private static void HomePost(Browser b, string button, Dictionary<string, string> fields)
 		{
@@ -123,6 +110,8 @@ namespace PelroDor.Tests
 			Assert.Contains("class=\"aspNetDisabled\">下一个产品", b.Html);
 			b.Get("/ProductDetail.aspx?ID=999");
 			Assert.Contains("alert('参数错误！')", b.Html);
+			b.Get("/ProductDetail.aspx?ID=abc");
+			Assert.Contains("alert('参数错误！')", b.Html);
 		}
 
 		[Fact]
@@ -176,19 +165,25 @@ namespace PelroDor.Tests
 			string stock = Span(b, "stock");
 			b.Click("$Button1", new() { ["$yanse_0"] = (int.Parse(stock) + 1).ToString() });
 			Assert.Contains("alert('添加失败，当前剩余库存量为" + stock + "..')", b.Html);
+			b.Click("$Button1", new() { ["$yanse_0"] = "" });
+			Assert.Contains("alert('添加失败，请重新提交..')", b.Html);
 			b.Get("/order.aspx?PID=1&from=O%27Neil");
-			b.Click("$Button1", new() { ["$yanse_0"] = "2", ["$yanse_1"] = "3" });
+			b.Click("$Button1", new() { ["$yanse_0"] = "2" });
 			Assert.Contains("alert('已成功将此信息添加到购物车中！');window.location='" + site.BaseUrl + "/order.aspx?PID=1&from=O\\u0027Neil'", b.Html);
+			b.Get("/order.aspx?PID=1");
+			b.Click("$Button1", new() { ["$yanse_0"] = "1", ["$yanse_1"] = "3" }); // 红色已在购物车中，黑色加入
+			Assert.Contains("alert('此产品为同类不同款式商品，请直接在购物车里修改该商品的订单量'", b.Html);
 			b.Get("/cart.aspx");
 			Assert.Contains("<td>76.95</td><td>2</td><td>红</td><td>153.90</td>", b.Html);
 			Assert.Contains("<td>76.95</td><td>3</td><td>黑</td><td>230.85</td>", b.Html);
 			b.Get("/order.aspx?PID=1");
-			b.Click("$Button1", new() { ["$yanse_1"] = "1" });
-			Assert.Contains("alert('此产品为同类不同款式商品，请直接在购物车里修改该商品的订单量'", b.Html);
+			Assert.Equal((int.Parse(stock) - 5).ToString(), Span(b, "stock"));
 
 			b.Get("/order.aspx?PID=" + BigPriceProduct());
 			Assert.Contains("￥40,000.50", b.Html);
 			Assert.Contains("￥38,000.19", b.Html); // 直营价 40000.2 × 本人 95 折
+			b.Expire();
+			Assert.Contains("alert('欢迎选购 请登陆！')", b.Click("$Button1", new() { ["$yanse_0"] = "1" }));
 		}
 
 		[Fact]
@@ -214,6 +209,8 @@ namespace PelroDor.Tests
 			Assert.Contains("此产品为同类不同款式商品", b.Html);
 			b.Get("/member_product.aspx?PID=1");
 			Assert.Equal((stock - 2).ToString(), Span(b, "stock"));
+			b.Expire();
+			Assert.Contains("alert('登录超时，请重新登陆!')", b.Click("$Button1", new() { ["$Num"] = "2", ["$mart"] = "黑" }));
 
 			b = NewMember(1);
 			b.Get("/member_product.aspx?PID=3");
@@ -244,11 +241,17 @@ namespace PelroDor.Tests
 			Assert.Contains("<td>4</td><td>粉</td><td>246.24</td><td>L</td><td>320.00元</td>", b.Html);
 			Assert.Contains("<b>369.36元</b>", b.Html);
 
+			b.Post(new(), Target(b, "修改"));
+			string edit = b.Html; // 另一个窗口里仍在修改紫色这一行
+			b.Get("/cart.aspx");
 			b.Click("$Button1");
 			Assert.Contains("alert('请选择要删除的信息！')", b.Html);
 			b.Click("$Button1", new() { ["$ctl01$cbInfo"] = "on" });
 			Assert.DoesNotContain(">紫<", b.Html);
 			Assert.Contains(">粉<", b.Html);
+			b.Html = edit;
+			b.Post(new() { ["$ctl01$ctl00"] = "3" }, Target(b, "更新"));
+			Assert.Contains("alert('修改失败，请重新提交..')", b.Html);
 
 			b.Click("$Button2");
 			Assert.Contains("alert('您的订单已提交成功！我们会尽快处理')", b.Html);

@@ -56,6 +56,22 @@ namespace PelroDor.Tests
 			throw new Exception("the site did not answer on " + BaseUrl);
 		}
 
+		/// <summary>
+		/// 直接在数据库上执行 SQL，返回 sqlite3 的输出
+		/// </summary>
+		public string Sql(string sql)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("sqlite3") { RedirectStandardOutput = true };
+			psi.ArgumentList.Add(Path.Combine(Root, "src", "App_Data", "shop.db"));
+			psi.ArgumentList.Add(sql);
+			using (Process p = Process.Start(psi))
+			{
+				string o = p.StandardOutput.ReadToEnd().Trim();
+				p.WaitForExit();
+				return o;
+			}
+		}
+
 		private static void Run(string file, string args)
 		{
 			using (Process p = Process.Start(file, args))
@@ -95,6 +111,15 @@ namespace PelroDor.Tests
 			Html = r.Content.ReadAsStringAsync().Result;
 			Assert.True(r.IsSuccessStatusCode, path + ": " + (int)r.StatusCode + "\n" + Html);
 			return Html;
+		}
+
+		/// <summary>
+		/// 丢掉所有 Cookie，如同会话已过期
+		/// </summary>
+		public void Expire()
+		{
+			foreach (Cookie c in Cookies.GetCookies(client.BaseAddress))
+				c.Expired = true;
 		}
 
 		/// <summary>

@@ -112,6 +112,12 @@ namespace PelroDor.UI
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
+            //登录超时，转向登录页
+            if (Session["UserID"]==null)
+            {
+                PageInit();
+                return;
+            }
             if(PWD1.Text!="")
                 U.ChangePWD(System.Web.HttpUtility.UrlDecode(Session["UserID"].ToString()),PWD1.Text.ToString());
             int Rtn=U.UpdateUserInfo(Email.Text.ToString(),RealName.Text.ToString(),Tel.Text.ToString(),Mobile.Text.ToString(),QQ.Text.ToString(),MSN.Text.ToString(),Sex.SelectedValue.ToString(),Address.Text.ToString(),Zip.Text.ToString(),Mark.Text.ToString(),System.Web.HttpUtility.UrlDecode(Session["UserID"].ToString()),new User().GetUserGroupStatic().ToString());

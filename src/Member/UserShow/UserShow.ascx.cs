@@ -47,9 +47,14 @@ namespace PelroDor.UI
         {
             if ((MySession.GetSession("UserID")!=null && MySession.GetSession("UserID").ToString()==Server.UrlDecode(Request.QueryString["UserID"]))|| MySession.GetSession("MasterID") !=null)
             {
-                UserName.Text = Server.HtmlEncode(Request.QueryString["UserID"].ToString());
-                System.Data.DataTable dt=U.GetUserInfo(System.Web.HttpContext.Current.Server.UrlDecode(Request.QueryString["UserID"].ToString()));
-                if (dt.Rows[0]["Email"] != null)
+                UserName.Text = Server.HtmlEncode(Request.QueryString["UserID"]);
+                System.Data.DataTable dt=U.GetUserInfo(System.Web.HttpContext.Current.Server.UrlDecode(Request.QueryString["UserID"]));
+                if (dt.Rows.Count==0)
+                {
+                    Response.Write("没找到此会员信息！");
+                    return;
+                }
+                if (dt.Rows[0]["Email"].ToString() != "")
                     Email.Text = dt.Rows[0]["Email"].ToString();
                 else
                     Email.Text="[未填写]";
@@ -57,35 +62,35 @@ namespace PelroDor.UI
                     Sex.Text="男士";
                 else
                     Sex.Text="女士";
-                if (dt.Rows[0]["Address"] != null)
+                if (dt.Rows[0]["Address"].ToString() != "")
                     Address.Text = dt.Rows[0]["Address"].ToString();
                 else
                     Address.Text="[未填写]";
-                if (dt.Rows[0]["Zip"] != null)
+                if (dt.Rows[0]["Zip"].ToString() != "")
                     Zip.Text = dt.Rows[0]["Zip"].ToString();
                 else
                     Zip.Text="[未填写]";
-                if (dt.Rows[0]["RegTime"] != null)
+                if (dt.Rows[0]["RegTime"].ToString() != "")
                     RegTime.Text =dt.Rows[0]["RegTime"].ToString();
                 else
                     RegTime.Text="--";
-                if (dt.Rows[0]["Tel"] != null)
+                if (dt.Rows[0]["Tel"].ToString() != "")
                     Tel.Text=dt.Rows[0]["Tel"].ToString();
                 else
                     Tel.Text="[未填写]";
-                if (dt.Rows[0]["Mobile"] != null)
+                if (dt.Rows[0]["Mobile"].ToString() != "")
                     Mobile.Text = dt.Rows[0]["Mobile"].ToString();
                 else
                     Mobile.Text="[未填写]";
-                if (dt.Rows[0]["QQ"] != null)
+                if (dt.Rows[0]["QQ"].ToString() != "")
                     QQ.Text = dt.Rows[0]["QQ"].ToString();
                 else
                     QQ.Text="[未填写]";
-                if (dt.Rows[0]["MSN"] != null)
+                if (dt.Rows[0]["MSN"].ToString() != "")
                     MSN.Text = dt.Rows[0]["MSN"].ToString();
                 else
                     MSN.Text="[未填写]";
-                if (dt.Rows[0]["RealName"] != null)
+                if (dt.Rows[0]["RealName"].ToString() != "")
                     RealName.Text = dt.Rows[0]["RealName"].ToString();
                 else
                     RealName.Text="[未填写]";
