@@ -14,10 +14,11 @@ namespace Business
 		/// </summary>
 		public int Add_Cart(string userId, string productId, int num, double price, string chima, string mart, string pid)
 		{
-			if (num != 0 && Convert.ToInt32(DbHelper.GetValue("SELECT COUNT(*) FROM Cart WHERE UserID=@p0 AND PID=@p1 AND mart=@p2", userId, pid, mart)) > 0)
+			if (num == 0)
+				return 1;
+			if (Convert.ToInt32(DbHelper.GetValue("SELECT COUNT(*) FROM Cart WHERE UserID=@p0 AND PID=@p1 AND mart=@p2", userId, pid, mart)) > 0)
 				return 3;
-			if (num != 0)
-				DbHelper.Execute("INSERT INTO Cart (UserID, ProductID, PID, Num, ProductPrice, chima, mart) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", userId, productId, pid, num, price, chima, mart);
+			DbHelper.Execute("INSERT INTO Cart (UserID, ProductID, PID, Num, ProductPrice, chima, mart) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)", userId, productId, pid, num, price, chima, mart);
 			return 1;
 		}
 

@@ -13,8 +13,6 @@ namespace PelroDor.Tests
 		private readonly SiteFixture site;
 		public ShopTests(SiteFixture site) { this.site = site; }
 
-		private string Sql(string sql) { return site.Sql(sql); }
-
 		private static void HomePost(Browser b, string button, Dictionary<string, string> fields)
 		{
 			b.Get("/");
@@ -32,14 +30,14 @@ namespace PelroDor.Tests
 		private Browser NewMember(int group, int dis = 95)
 		{
 			string name = "shop" + Guid.NewGuid().ToString("N").Substring(0, 8);
-			Sql("INSERT INTO Users (UserName, PassWord, Dis, GroupID) VALUES ('" + name + "', '123456', " + dis + ", " + group + ")");
+			site.Sql("INSERT INTO Users (UserName, PassWord, Dis, GroupID) VALUES ('" + name + "', '123456', " + dis + ", " + group + ")");
 			return Login(new Browser(site), name);
 		}
 
 		// 零售价带小数且超出 16 位整数、直营价带小数的产品（已下架，不影响产品展示）
 		private string BigPriceProduct()
 		{
-			return Sql("INSERT OR IGNORE INTO Products (ProductID, ProductName, CatalogID, ProductPrice, ProductRegiePrice, StockNumber, ProductFlag) VALUES ('PD008', '貂皮大衣', 2, 40000.5, 40000.2, 10, 0); SELECT ID FROM Products WHERE ProductID='PD008'");
+			return site.Sql("INSERT OR IGNORE INTO Products (ProductID, ProductName, CatalogID, ProductPrice, ProductRegiePrice, StockNumber, ProductFlag) VALUES ('PD008', '貂皮大衣', 2, 40000.5, 40000.2, 10, 0); SELECT ID FROM Products WHERE ProductID='PD008'");
 		}
 
 		private static string Target(Browser b, string text, int n = 0)
@@ -96,9 +94,9 @@ namespace PelroDor.Tests
 		public void ProductDetailShowsTheProductLinksItsNeighboursAndCountsTheView()
 		{
 			Browser b = new Browser(site);
-			int before = int.Parse(Sql("SELECT ReadCount FROM Products WHERE ID=4"));
+			int before = int.Parse(site.Sql("SELECT ReadCount FROM Products WHERE ID=4"));
 			b.Get("/ProductDetail.aspx?ID=4");
-			Assert.Equal(before + 1, int.Parse(Sql("SELECT ReadCount FROM Products WHERE ID=4")));
+			Assert.Equal(before + 1, int.Parse(site.Sql("SELECT ReadCount FROM Products WHERE ID=4")));
 			Assert.Contains("<title>休闲西裤-佩罗多连锁-服饰连锁网上商城</title>", b.Html);
 			Assert.Contains("修身休闲西裤。", b.Html);
 			Assert.Contains("href=\"/ProductDetail.aspx?id=3\">上一个产品", b.Html);
